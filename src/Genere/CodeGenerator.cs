@@ -1417,8 +1417,8 @@ namespace EvsaTec.Genere
 						break;
 					case("Firebird"):
 						myProjetCSharpVisualStudio+="				<Reference\r\n";
-						myProjetCSharpVisualStudio+="					Name = 'FirebirdQsl.Data.Firebird'\r\n";
-						myProjetCSharpVisualStudio+="					AssemblyName = 'FirebirdQsl.Data.Firebird'\r\n";
+						myProjetCSharpVisualStudio+="					Name = 'FirebirdSql.Data.Firebird'\r\n";
+						myProjetCSharpVisualStudio+="					AssemblyName = 'FirebirdSql.Data.Firebird'\r\n";
 						myProjetCSharpVisualStudio+="					HintPath = '"+cheminSortie+"FirebirdSql.Data.Firebird.dll'\r\n";
 						myProjetCSharpVisualStudio+="			/>\r\n";
 						break;
