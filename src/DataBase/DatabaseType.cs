@@ -488,6 +488,7 @@ namespace EvsaTec.DataBase
                         typePELVIVAN = "int";
                         break;
                     }
+                case "bool":
                 case "boolean":
                     {
                         typePELVIVAN = "bool";

@@ -851,6 +851,8 @@ namespace EvsaTec.Genere
 						reqValueChampSQLNot+=",";	
 				}	
 			}
+			// A last field that is automatic leaves a comma after the previous marker.
+			reqValueChampSQLNot=reqValueChampSQLNot.TrimEnd(',');
 			string reqUpdateValueChampSQLNot="";
 			string updateBindings="";
 			int updateParamIndex=0;
@@ -872,6 +874,7 @@ namespace EvsaTec.Genere
 						reqUpdateValueChampSQLNot+=",";	
 				}	
 			}
+			reqUpdateValueChampSQLNot=reqUpdateValueChampSQLNot.TrimEnd(',');
 			if(myChampSQLNot.Length>2045)
 			{
 				string reqValueChampSQLNotFin = myChampSQLNot.Substring(2040,myChampSQLNot.Length);
