@@ -1,3 +1,6 @@
+using System;
+using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using EvsaTec.DataBase;
 using Xunit;
@@ -5,10 +8,30 @@ using Xunit;
 namespace EvsaTec.Tests
 {
 	/// <summary>
-	/// Jobs 8 to 11: the test table's schema read through DBManager from each local server.
+	/// Jobs 6 to 11: a schema read through DBManager; the test table's from each local server, and
+	/// the error paths of SQL Server and Access, which have no server here.
 	/// </summary>
 	public class SchemaTests
 	{
+		/// <summary>a SQL Server that refuses the connection at once</summary>
+		public const string sqlServerInjoignable = "Server=localhost,1;Connect Timeout=3";
+
+		[Fact]
+		public void UnreachableSqlServerGivesMessages100And200()
+		{
+			CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
+			DBManager db = new DBManager();
+
+			Assert.Equal("100 - Connexion impossible au serveur MSSQL", Assert.Throws<Exception>(() => db.ouvreSQLConnexion(sqlServerInjoignable)).Message);
+			Assert.Equal("200 - Erreur de requete SQL", Assert.Throws<Exception>(() => db.obtenirSQLTables(new SqlConnection(sqlServerInjoignable))).Message);
+		}
+
+		[Fact]
+		public void AccessOpenFailsWithAnException()
+		{
+			Assert.Throws<Exception>(() => new DBManager().ouvreAccessConnexion("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=base.mdb"));
+		}
+
 		[Theory]
 		[InlineData("PostgreSQL")]
 		[InlineData("MySql")]
