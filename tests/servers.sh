@@ -40,7 +40,7 @@ mysql -e "create database if not exists evsatec;
 mkdir -p /var/run/firebird/3.0 && chown firebird:firebird /var/run/firebird/3.0
 if ! pgrep -x fbguard >/dev/null; then
 	su firebird -s /bin/sh -c "/usr/sbin/fbguard -daemon -forever"
-	sleep 3
+	for _ in $(seq 60); do (echo >/dev/tcp/127.0.0.1/3050) 2>/dev/null && break; sleep 1; done
 fi
 . /etc/firebird/3.0/SYSDBA.password
 fdb=/var/lib/firebird/3.0/data/evsatec.fdb

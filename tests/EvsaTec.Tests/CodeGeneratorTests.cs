@@ -82,14 +82,15 @@ namespace EvsaTec.Tests
 		[Theory]
 		[InlineData("MSSQL")]
 		[InlineData("ACCESS")]
-		public void EntityClassCompilesWithCleanedAndClashingNames(string typeCnx)
+		public void EntityClassCompilesInItsNamespaceWithCleanedAndClashingNames(string typeCnx)
 		{
 			PELVIVANCnx myCnx = new PELVIVANCnx { typeCnx = typeCnx, stringCnx = "x" };
 			TableUtilisateur myTable = table("client", champ("client", "int", true), champ("code-postal", "string"), champ("âge (ans)", "int"));
 			myTable.usingTableUtilisateur = "System;;System.Collections;";
+			myTable.nameSpaceTableUtilisateur = "Gestion";
 
 			Type classe = Generation.compiler(Generation.cnxBase(typeCnx, "x", CultureInfo.InvariantCulture),
-				CodeGenerator.GenerateTableClass(myTable, "cle", "champs", myCnx, true, true, CultureInfo.InvariantCulture)).GetType("client");
+				CodeGenerator.GenerateTableClass(myTable, "cle", "champs", myCnx, true, true, CultureInfo.InvariantCulture)).GetType("Gestion.client");
 
 			Assert.NotNull(classe.GetProperty("fclient"));
 			Assert.NotNull(classe.GetProperty("codepostal"));

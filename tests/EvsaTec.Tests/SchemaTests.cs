@@ -1,8 +1,10 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using EvsaTec.DataBase;
+using Npgsql;
 using Xunit;
 
 namespace EvsaTec.Tests
@@ -24,6 +26,27 @@ namespace EvsaTec.Tests
 
 			Assert.Equal("100 - Connexion impossible au serveur MSSQL", Assert.Throws<Exception>(() => db.ouvreSQLConnexion(sqlServerInjoignable)).Message);
 			Assert.Equal("200 - Erreur de requete SQL", Assert.Throws<Exception>(() => db.obtenirSQLTables(new SqlConnection(sqlServerInjoignable))).Message);
+		}
+
+		[Fact]
+		public void UnreachableDB2ServerGivesMessage104()
+		{
+			CultureInfo.CurrentCulture = new CultureInfo("en-US");
+
+			Assert.Equal("104 - DB2 Connection failed", Assert.Throws<Exception>(() => new DBManager().ouvreDB2Connection("Host=localhost;Port=1")).Message);
+		}
+
+		[Fact]
+		public void PostgreSQLQueryClosesTheConnectionAfterRowsOrAnError()
+		{
+			DBManager db = new DBManager();
+			NpgsqlConnection myCnx = db.ouvrePostgreSQLConnection(Serveur.obtenir("PostgreSQL").chaineConnexion);
+
+			Assert.Equal(2, db.renvoyerPostgreSQLDataTable("select 1 union select 2", myCnx).Rows.Count);
+			Assert.Equal(ConnectionState.Closed, myCnx.State);
+			myCnx.Open();
+			Assert.Contains("42P01", Assert.Throws<Exception>(() => db.renvoyerPostgreSQLDataTable("select * from absente", myCnx)).Message);
+			Assert.Equal(ConnectionState.Closed, myCnx.State);
 		}
 
 		[Fact]
