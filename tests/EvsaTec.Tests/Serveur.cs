@@ -20,7 +20,6 @@ namespace EvsaTec.Tests
 	/// </summary>
 	public sealed class Serveur
 	{
-		public string typeCnx;
 		public string chaineConnexion;
 		/// <summary>nom de la table de test dans le catalogue du serveur</summary>
 		public string nomTable;
@@ -44,7 +43,7 @@ namespace EvsaTec.Tests
 		private static Serveur creer(string typeCnx)
 		{
 			DBManager db = new DBManager();
-			Serveur s = new Serveur { typeCnx = typeCnx, nomTable = "article" };
+			Serveur s = new Serveur { nomTable = "article" };
 			switch (typeCnx)
 			{
 				case "PostgreSQL":
