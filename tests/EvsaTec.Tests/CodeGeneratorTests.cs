@@ -63,6 +63,7 @@ namespace EvsaTec.Tests
 			object article = Activator.CreateInstance(classe);
 			ecrit(article, "libelle", "Stylo");
 			ecrit(article, "quantite", 3);
+			ecrit(article, "paru", new DateTime(1989, 5, 1));
 			appelle(fr ? "ajoute" : "add", new[] { article });
 			DataTable tous = ((DataSet)appelle(fr ? "obtenirTous" : "getAll", null)).Tables["MySrcTable"];
 			Assert.Single(tous.Rows);
@@ -71,6 +72,7 @@ namespace EvsaTec.Tests
 			object lu = appelle(fr ? "obtenirInstance" : "getObject", new object[] { id });
 			Assert.Equal("Stylo", lit(lu, "libelle"));
 			Assert.Equal(3, lit(lu, "quantite"));
+			Assert.Equal(new DateTime(1989, 5, 1), lit(lu, "paru"));
 			ecrit(lu, "quantite", 5);
 			appelle(fr ? "modifie" : "modify", new[] { lu });
 			Assert.Equal(5, lit(appelle(fr ? "obtenirInstance" : "getObject", new object[] { id }), "quantite"));
