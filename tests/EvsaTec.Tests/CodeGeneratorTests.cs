@@ -7,6 +7,7 @@ using System.Xml.Linq;
 using EvsaTec.DataBase;
 using EvsaTec.Genere;
 using Xunit;
+using static EvsaTec.Tests.Generation;
 
 namespace EvsaTec.Tests
 {
@@ -15,18 +16,6 @@ namespace EvsaTec.Tests
 	/// </summary>
 	public class CodeGeneratorTests
 	{
-		private static ChampUtilisateur champ(string nom, string type, bool isClef = false, bool isAuto = false)
-		{
-			return new ChampUtilisateur { nomChampUtilisateur = nom, nomChampFixeUtilisateur = nom, IDTypeChampUtilisateur = type, isPrimaryKey = isClef, isChampAuto = isAuto };
-		}
-
-		private static TableUtilisateur table(string nom, params ChampUtilisateur[] champs)
-		{
-			TableUtilisateur myTable = new TableUtilisateur { nomTableUtilisateur = nom, nomTableFixeUtilisateur = nom };
-			myTable.champsTableUtilisateur.AddRange(champs);
-			return myTable;
-		}
-
 		[Theory]
 		[InlineData("MSSQL")]
 		[InlineData("ACCESS")]

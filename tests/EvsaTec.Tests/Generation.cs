@@ -12,11 +12,26 @@ using Xunit;
 namespace EvsaTec.Tests
 {
 	/// <summary>
-	/// Écrit CnxBase et les classes d'une table avec CodeGenerator, comme un appelant, et compile
+	/// Décrit une table et ses champs, écrit CnxBase et ses classes avec CodeGenerator, comme un appelant, et compile
 	/// le code écrit en mémoire contre les assemblages du processus (fournisseurs compris).
 	/// </summary>
 	public static class Generation
 	{
+		/// <summary>
+		/// Un champ tel qu'un appelant le décrit : même nom dans la classe et dans la base.
+		/// </summary>
+		public static ChampUtilisateur champ(string nom, string type, bool isClef = false, bool isAuto = false)
+		{
+			return new ChampUtilisateur { nomChampUtilisateur = nom, nomChampFixeUtilisateur = nom, IDTypeChampUtilisateur = type, isPrimaryKey = isClef, isChampAuto = isAuto };
+		}
+
+		public static TableUtilisateur table(string nom, params ChampUtilisateur[] champs)
+		{
+			TableUtilisateur myTable = new TableUtilisateur { nomTableUtilisateur = nom, nomTableFixeUtilisateur = nom };
+			myTable.champsTableUtilisateur.AddRange(champs);
+			return myTable;
+		}
+
 		public static string cnxBase(string typeCnx, string chaineConnexion, CultureInfo cul)
 		{
 			PELVIVANCnx myCnx = new PELVIVANCnx { typeCnx = typeCnx, stringCnx = chaineConnexion };

@@ -110,24 +110,12 @@ namespace EvsaTec.Tests
 
 		private static ChampUtilisateur champ(object nom, string type, bool isClef, bool isAuto)
 		{
-			return new ChampUtilisateur
-			{
-				nomChampUtilisateur = nom.ToString().Trim(),
-				nomChampFixeUtilisateur = nom.ToString().Trim(),
-				IDTypeChampUtilisateur = type,
-				isPrimaryKey = isClef,
-				isChampAuto = isAuto
-			};
+			return Generation.champ(nom.ToString().Trim(), type, isClef, isAuto);
 		}
 
 		private static TableUtilisateur table(string nom, DataTable champs, Func<DataRow, ChampUtilisateur> lireChamp)
 		{
-			TableUtilisateur myTable = new TableUtilisateur { nomTableUtilisateur = nom, nomTableFixeUtilisateur = nom };
-			foreach (DataRow r in champs.Rows)
-			{
-				myTable.champsTableUtilisateur.Add(lireChamp(r));
-			}
-			return myTable;
+			return Generation.table(nom, champs.Rows.Cast<DataRow>().Select(lireChamp).ToArray());
 		}
 	}
 }
