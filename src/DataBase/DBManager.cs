@@ -629,8 +629,8 @@ namespace EvsaTec.DataBase
                 }
             }
             /// <summary>
-            /// constraint_column_usage lists columns of every constraint type, not only primary
-            /// keys, so a column in a foreign key or unique constraint also returns true here.
+            /// constraint_column_usage lists columns of every constraint type, so its rows are joined
+            /// to table_constraints by constraint and table name and only PRIMARY KEY ones are kept.
             /// </summary>
             public bool isChampPostgreSQLPrimaryKey(NpgsqlConnection myConnection,string nomChamp,string nomTable)
             {
@@ -640,7 +640,7 @@ namespace EvsaTec.DataBase
                 {                
                     DataTable tableTemp;
                     
-                    tableTemp=renvoyerPostgreSQLDataTable("select * from information_schema.constraint_column_usage where (table_name='" + echapperChaineSQL(nomTable) + "')",myConnection); 
+                    tableTemp=renvoyerPostgreSQLDataTable("select * from information_schema.constraint_column_usage C,information_schema.table_constraints T where (C.table_name='" + echapperChaineSQL(nomTable) + "') and (T.table_name=C.table_name) and (T.constraint_name=C.constraint_name) and (T.constraint_type='PRIMARY KEY')",myConnection); 
 
                     foreach(DataRow drTemp in tableTemp.Rows)
                     {
@@ -747,26 +747,26 @@ namespace EvsaTec.DataBase
             }
 
             /// <summary>
-            /// No table is given, so a column with this name in any table's primary key index makes
-            /// this true. The 'RDB$PRIMARY%' pattern matches the names Firebird generates for
-            /// primary key indexes.
+            /// The column's primary key index segments are read with the table that each index
+            /// belongs to; only the given table's count. The 'RDB$PRIMARY%' pattern matches the
+            /// names Firebird generates for primary key indexes.
             /// </summary>
-            public bool isChampFirebirdPrimaryKey(FbConnection myConnection,string nomChamp)
+            public bool isChampFirebirdPrimaryKey(FbConnection myConnection,string nomChamp,string nomTable)
             {
                 bool isPrimaryKey=false;
 
                 try
                 {                
                     DataTable tableTemp;
-                    tableTemp=renvoyerFirebirdDataTable("select * from rdb$index_segments where (rdb$field_name='" + echapperChaineSQL(nomChamp) + "') and (rdb$index_name like 'RDB$PRIMARY%')",myConnection);
+                    tableTemp=renvoyerFirebirdDataTable("select S.*,I.rdb$relation_name from rdb$index_segments S,rdb$indices I where (S.rdb$index_name=I.rdb$index_name) and (S.rdb$field_name='" + echapperChaineSQL(nomChamp) + "') and (S.rdb$index_name like 'RDB$PRIMARY%')",myConnection);
 
-                    if (tableTemp.Rows.Count>0)
+                    foreach(DataRow drTemp in tableTemp.Rows)
                     {
-                        isPrimaryKey=true;
-                    }
-                    else
-                    {
-                        isPrimaryKey=false;
+                        // rdb$relation_name is a padded CHAR column.
+                        if (nomTable==drTemp["RDB$RELATION_NAME"].ToString().Trim())
+                        {
+                            isPrimaryKey=true;
+                        }
                     }        
                 
                     return isPrimaryKey;

@@ -377,21 +377,20 @@ namespace EvsaTec.DataBase
                         myColTag = "int";
                         break;
                     }
-                // DOUBLE, DECIMAL and REAL map to "int" here, so any fractional part is not
-                // reflected in the type name.
+                // DOUBLE, DECIMAL and REAL map to "float", so a fractional part is kept.
                 case "DOUBLE":
                     {
-                        myColTag = "int";
+                        myColTag = "float";
                         break;
                     }
 				case "DECIMAL":
                     {
-                        myColTag = "int";
+                        myColTag = "float";
                         break;
                     }
 				case "REAL":
                     {
-                        myColTag = "int";
+                        myColTag = "float";
                         break;
                     }
 				case "VARCHAR":
@@ -536,7 +535,8 @@ namespace EvsaTec.DataBase
                         typePELVIVAN = "int";
                         break;
                     }
-                // money and numeric map to "int", dropping any fraction from the type name.
+                // numeric maps to "float", so a fractional part is kept. money stays "int": PostgreSQL
+                // casts no float to money, so a float property could not be written back.
                 case "money":
                     {
                         typePELVIVAN = "int";
@@ -544,7 +544,7 @@ namespace EvsaTec.DataBase
                     }
                 case "numeric":
                     {
-                        typePELVIVAN = "int";
+                        typePELVIVAN = "float";
                         break;
                     }
                 case "text":
@@ -600,7 +600,7 @@ namespace EvsaTec.DataBase
                     }
                 case "27":
                     {
-                        myColTag = "int";
+                        myColTag = "float";
                         break;
                     }
                 case "10":

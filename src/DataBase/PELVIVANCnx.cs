@@ -4,6 +4,7 @@ using System.Data.OleDb;
 using System.IO;
 using System.Globalization;
 using System.Collections;
+using System.Security;
 
 using EvsaTec.Configuration;
 using EvsaTec.Error;
@@ -191,10 +192,9 @@ namespace EvsaTec.DataBase
 			StreamWriter myCnxFile = new StreamWriter(myPELVIVANCnx.nomCnx, false);
 			try
 			{
-				// Values are concatenated without escaping; a name or string containing '<' or '&'
-				// yields a file that is not valid XML. The connection string, including any
-				// password, is written as is.
-				myCnxFile.WriteLine("<D4Modelyzer>" + "\r\n" + "<Project>" + myProjet.nomProjet + "</Project>" + "\r\n" + "<ServerType>" + myPELVIVANCnx.typeCnx + "</ServerType>" + "\r\n" + "<cnxAction>" + myPELVIVANCnx.stringCnx + "</cnxAction>" + "\r\n" + "<fileOut>" + myProjet.cheminSortie + "</fileOut>" + "\r\n" + "</D4Modelyzer>");
+				// Values are escaped for XML, so a name or string containing '<' or '&' reads back
+				// as written. The connection string, including any password, is written in clear.
+				myCnxFile.WriteLine("<D4Modelyzer>" + "\r\n" + "<Project>" + SecurityElement.Escape(myProjet.nomProjet) + "</Project>" + "\r\n" + "<ServerType>" + SecurityElement.Escape(myPELVIVANCnx.typeCnx) + "</ServerType>" + "\r\n" + "<cnxAction>" + SecurityElement.Escape(myPELVIVANCnx.stringCnx) + "</cnxAction>" + "\r\n" + "<fileOut>" + SecurityElement.Escape(myProjet.cheminSortie) + "</fileOut>" + "\r\n" + "</D4Modelyzer>");
 			}
 			catch
 			{
