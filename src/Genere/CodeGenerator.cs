@@ -203,6 +203,7 @@ namespace EvsaTec.Genere
 			toReturn += "				OleDbDataAdapter myDataAdapter = new OleDbDataAdapter (strSQL, myConn);\r\n";
 			toReturn += "				DataSet myDataSet = new DataSet();\r\n";
 			toReturn += "				myDataAdapter.Fill(myDataSet,\"MySrcTable\");\r\n";
+			toReturn += "				myBase."+descFermeCnx+"(myConn);\r\n";
 			toReturn += "				return myDataSet;\r\n";
 			toReturn += "			}\r\n";
 			toReturn += "		catch(Exception myException)\r\n";
@@ -299,6 +300,7 @@ namespace EvsaTec.Genere
 			toReturn += "				MySqlDataAdapter myDataAdapter = new MySqlDataAdapter (strSQL, myConn);\r\n";
 			toReturn += "				DataSet myDataSet = new DataSet();\r\n";
 			toReturn += "				myDataAdapter.Fill(myDataSet,\"MySrcTable\");\r\n";
+			toReturn += "				myBase."+descFermeCnx+"(myConn);\r\n";
 			toReturn += "				return myDataSet;\r\n";
 			toReturn += "			}\r\n";
 			toReturn += "		catch(Exception myException)\r\n";
@@ -704,7 +706,7 @@ namespace EvsaTec.Genere
 				theFields.nomChampUtilisateur= generator.SanitizeIdentifier(theFields.nomChampUtilisateur);
 				myCode+="	private "+theFields.IDTypeChampUtilisateur+" _"+theFields.nomChampUtilisateur+";\r\n";	
 				// A field that is not read/write gets a property with only a getter. Its private
-				// backing field is still emitted.
+				// backing field is still emitted, and the constructor and the fetch method set it.
 				if(theFields.isReadWrite)					
 				{
 					myCode+="	public "+theFields.IDTypeChampUtilisateur+" "+theFields.nomChampUtilisateur+"\r\n	{ \r\n";
@@ -752,7 +754,7 @@ namespace EvsaTec.Genere
 				myCode+="	{\r\n";
 				foreach (ChampUtilisateur theFields in myTable.champsTableUtilisateur)
 				{
-					myCode+="		this."+theFields.nomChampUtilisateur+" = "+theFields.nomChampUtilisateur+";\r\n";
+					myCode+="		this."+(theFields.isReadWrite ? "" : "_")+theFields.nomChampUtilisateur+" = "+theFields.nomChampUtilisateur+";\r\n";
 				}
 				myCode+="	}\r\n";
 			}
@@ -797,6 +799,7 @@ namespace EvsaTec.Genere
 			const bool OUI=true;
 			string myDataBaseFunction = "";
 			string myIdChamp = "";
+			string myIdChampFixe = "";
 			string myIdType = "";
 			
 			// we search for the primary key field			
@@ -805,6 +808,7 @@ namespace EvsaTec.Genere
 				if(theFields.isPrimaryKey==true)
 				{
 					myIdChamp = theFields.nomChampUtilisateur;
+					myIdChampFixe = theFields.nomChampFixeUtilisateur;
 					myIdType = theFields.IDTypeChampUtilisateur;
 				}				
 			}
@@ -877,8 +881,9 @@ namespace EvsaTec.Genere
 			reqUpdateValueChampSQLNot=reqUpdateValueChampSQLNot.TrimEnd(',');
 			if(myChampSQLNot.Length>2045)
 			{
-				string reqValueChampSQLNotFin = myChampSQLNot.Substring(2040,myChampSQLNot.Length);
-				myChampSQLNot=myChampSQLNot+"\r\n"+reqValueChampSQLNotFin;
+				// The list goes on, after 2040 characters, in a second literal on the next line.
+				string reqValueChampSQLNotFin = myChampSQLNot.Substring(2040);
+				myChampSQLNot=myChampSQLNot.Substring(0,2040)+"\"+\r\n\""+reqValueChampSQLNotFin;
 			}
 			// Add, delete, modify and fetch all address a row by the primary key, so they are
 			// generated only when one was found.
@@ -958,8 +963,8 @@ namespace EvsaTec.Genere
 				// The bindings must be emitted after the command line above, because they
 				// reference myCommand.
 				myDataBaseFunction +=insertBindings;
-				myDataBaseFunction +="				myCommand.ExecuteNonQuery();	\r\n";
-				myDataBaseFunction +="				myBase."+myWhenCloseCnx+"(myConn);\r\n";
+				// The connection is closed on an error too.
+				myDataBaseFunction +="				try { myCommand.ExecuteNonQuery(); } finally { myBase."+myWhenCloseCnx+"(myConn); }\r\n";
 				myDataBaseFunction +="			}\r\n";
 				myDataBaseFunction +="			catch(Exception myErr)\r\n";
 				myDataBaseFunction +="			{\r\n";
@@ -984,41 +989,43 @@ namespace EvsaTec.Genere
 				myDataBaseFunction +="	/// "+myFunctionActionDesc+"\r\n";
 				myDataBaseFunction +="	/// </summary>\r\n";
 				myDataBaseFunction +="	/// <param name=\"myID\"></param>\r\n";
-				// The delete method takes an int and concatenates it into the SQL, not a
-				// parameter.
-				myDataBaseFunction +="	public void "+myFunctionAction+myTable.nomTableUtilisateur+"(int myID)\r\n	{\r\n";
+				// Like the fetch method, the delete method takes the key's own C# type and binds it
+				// as the parameter p0.
+				myDataBaseFunction +="	public void "+myFunctionAction+myTable.nomTableUtilisateur+"("+myIdType+" myID)\r\n	{\r\n";
 				myDataBaseFunction +="		CnxBase myBase = new CnxBase();\r\n";
+				myDataBaseFunction +="		string reqSQL = \"DELETE FROM "+myTable.nomTableFixeUtilisateur+" WHERE ("+myIdChampFixe+"="+ParameterMarker(myCnx.typeCnx, "p0")+")\";\r\n";
 				myDataBaseFunction +="			try\r\n";
 				myDataBaseFunction +="			{\r\n";
 				switch(myCnx.typeCnx)
 				{
 					case("MSSQL"):
 						myDataBaseFunction +="				SqlConnection myConn = myBase."+myWhenOpenCnx+"(myBase.cnxString);\r\n";
-						myDataBaseFunction +="				SqlCommand myCommand = new SqlCommand(\"DELETE FROM "+myTable.nomTableFixeUtilisateur+" WHERE ("+myIdChamp+" = \"+myID+\")\",myConn);\r\n";
+						myDataBaseFunction +="				SqlCommand myCommand = new SqlCommand(reqSQL,myConn);\r\n";
 						break;
 					case("ACCESS"):	
 						myDataBaseFunction +="				OleDbConnection myConn = myBase."+myWhenOpenCnx+"(myBase.cnxString);\r\n";
-						myDataBaseFunction +="				OleDbCommand myCommand = new OleDbCommand(\"DELETE FROM "+myTable.nomTableFixeUtilisateur+" WHERE ("+myIdChamp+" = \"+myID+\")\",myConn);\r\n";
+						myDataBaseFunction +="				OleDbCommand myCommand = new OleDbCommand(reqSQL,myConn);\r\n";
 						break;	
 					case("MySql"):	
 						myDataBaseFunction +="				MySqlConnection myConn = myBase."+myWhenOpenCnx+"(myBase.cnxString);\r\n";
-						myDataBaseFunction +="				MySqlCommand myCommand = new MySqlCommand(\"DELETE FROM "+myTable.nomTableFixeUtilisateur+" WHERE ("+myIdChamp+" = \"+myID+\")\",myConn);\r\n";
+						myDataBaseFunction +="				MySqlCommand myCommand = new MySqlCommand(reqSQL,myConn);\r\n";
 						break;
 					case("DB2"):	
 						myDataBaseFunction +="				DB2Connection myConn = myBase."+myWhenOpenCnx+"(myBase.cnxString);\r\n";
-						myDataBaseFunction +="				DB2Command myCommand = new DB2Command(\"DELETE FROM "+myTable.nomTableFixeUtilisateur+" WHERE ("+myIdChamp+" = \"+myID+\")\",myConn);\r\n";
+						myDataBaseFunction +="				DB2Command myCommand = new DB2Command(reqSQL,myConn);\r\n";
 						break;
 					case("PostgreSQL"):	
 						myDataBaseFunction +="				NpgsqlConnection myConn = myBase."+myWhenOpenCnx+"(myBase.cnxString);\r\n";
-						myDataBaseFunction +="				NpgsqlCommand myCommand = new NpgsqlCommand(\"DELETE FROM "+myTable.nomTableFixeUtilisateur+" WHERE ("+myIdChamp+" = \"+myID+\")\",myConn);\r\n";
+						myDataBaseFunction +="				NpgsqlCommand myCommand = new NpgsqlCommand(reqSQL,myConn);\r\n";
 						break;
 					case("Firebird"):	
 						myDataBaseFunction +="				FbConnection myConn = myBase."+myWhenOpenCnx+"(myBase.cnxString);\r\n";
-						myDataBaseFunction +="				FbCommand myCommand = new FbCommand(\"DELETE FROM "+myTable.nomTableFixeUtilisateur+" WHERE ("+myIdChamp+" = \"+myID+\")\",myConn);\r\n";
+						myDataBaseFunction +="				FbCommand myCommand = new FbCommand(reqSQL,myConn);\r\n";
 						break;
 				}				
-				myDataBaseFunction +="				myCommand.ExecuteNonQuery();	\r\n";
-				myDataBaseFunction +="				myBase."+myWhenCloseCnx+"(myConn);\r\n";
+				myDataBaseFunction +=ParameterBinding(myCnx.typeCnx, 0, "myID");
+				// The connection is closed on an error too.
+				myDataBaseFunction +="				try { myCommand.ExecuteNonQuery(); } finally { myBase."+myWhenCloseCnx+"(myConn); }\r\n";
 				myDataBaseFunction +="			}\r\n";
 				myDataBaseFunction +="			catch(Exception myErr)\r\n";
 				myDataBaseFunction +="			{\r\n";
@@ -1050,7 +1057,7 @@ namespace EvsaTec.Genere
 				// is p2 ("@p2" on MSSQL, ":p2" on PostgreSQL).
 				string updateKeyMarker = ParameterMarker(myCnx.typeCnx, "p"+updateParamIndex);
 				updateBindings+=ParameterBinding(myCnx.typeCnx, updateParamIndex, "my"+myTable.nomTableUtilisateur+"."+myIdChamp);
-				myDataBaseFunction +="		string reqSQL = \"UPDATE "+myTable.nomTableFixeUtilisateur+" SET "+reqUpdateValueChampSQLNot+" WHERE ("+myIdChamp+"="+updateKeyMarker+")\";\r\n";
+				myDataBaseFunction +="		string reqSQL = \"UPDATE "+myTable.nomTableFixeUtilisateur+" SET "+reqUpdateValueChampSQLNot+" WHERE ("+myIdChampFixe+"="+updateKeyMarker+")\";\r\n";
 				myDataBaseFunction +="			try\r\n";
 				myDataBaseFunction +="			{\r\n";
 				switch(myCnx.typeCnx)
@@ -1081,8 +1088,8 @@ namespace EvsaTec.Genere
 						break;
 				}				
 				myDataBaseFunction +=updateBindings;
-				myDataBaseFunction +="				myCommand.ExecuteNonQuery();	\r\n";
-				myDataBaseFunction +="				myBase."+myWhenCloseCnx+"(myConn);\r\n";
+				// The connection is closed on an error too.
+				myDataBaseFunction +="				try { myCommand.ExecuteNonQuery(); } finally { myBase."+myWhenCloseCnx+"(myConn); }\r\n";
 				myDataBaseFunction +="			}\r\n";
 				myDataBaseFunction +="			catch(Exception myErr)\r\n";
 				myDataBaseFunction +="			{\r\n";
@@ -1126,7 +1133,7 @@ namespace EvsaTec.Genere
 				// The reader type chosen in the switch must belong to the same provider as the
 				// command, because the generated code declares it explicitly.
 				string myReaderType = "";
-				myDataBaseFunction +="		string reqSQL = \"SELECT "+reqChampSelectTexte+" FROM "+myTable.nomTableFixeUtilisateur+" WHERE ("+myIdChamp+"="+ParameterMarker(myCnx.typeCnx, "p0")+")\";\r\n";
+				myDataBaseFunction +="		string reqSQL = \"SELECT "+reqChampSelectTexte+" FROM "+myTable.nomTableFixeUtilisateur+" WHERE ("+myIdChampFixe+"="+ParameterMarker(myCnx.typeCnx, "p0")+")\";\r\n";
 				myDataBaseFunction +="		try\r\n";
 				myDataBaseFunction +="		{\r\n";
 				switch(myCnx.typeCnx)
@@ -1165,7 +1172,7 @@ namespace EvsaTec.Genere
 				myDataBaseFunction +=selectBindings;
 				// If no row matches, Read returns false and an instance with default values is
 				// returned.
-				myDataBaseFunction +="			"+myReaderType+" myReader = myCommand.ExecuteReader();\r\n";
+				myDataBaseFunction +="			try\r\n			{\r\n			"+myReaderType+" myReader = myCommand.ExecuteReader();\r\n";
 				myDataBaseFunction +="			if(myReader.Read())\r\n";
 				myDataBaseFunction +="			{\r\n";						
 				// The reader column index follows the field order of the SELECT list built above.
@@ -1173,41 +1180,43 @@ namespace EvsaTec.Genere
 				int nboucle=0; 
 				foreach (ChampUtilisateur theFields in myTable.champsTableUtilisateur)
 				{
+					// A field that is not read/write is set through its backing field.
+					string myMembre = (theFields.isReadWrite ? "" : "_")+theFields.nomChampUtilisateur;
 					// The conversion is picked by the C# type name as written by the user. Any
 					// unlisted type falls back to ToString, which only compiles for
 					// string-compatible properties.
 					switch (theFields.IDTypeChampUtilisateur)
 					{
 						case("string"):
-							myDataBaseFunction +="				my"+myTable.nomTableUtilisateur+"."+theFields.nomChampUtilisateur+" = myReader["+nboucle+"].ToString();\r\n";
+							myDataBaseFunction +="				my"+myTable.nomTableUtilisateur+"."+myMembre+" = myReader["+nboucle+"].ToString();\r\n";
 							break;
 						case("int"):
-							myDataBaseFunction +="				my"+myTable.nomTableUtilisateur+"."+theFields.nomChampUtilisateur+" = Convert.ToInt32(myReader["+nboucle+"]);\r\n";
+							myDataBaseFunction +="				my"+myTable.nomTableUtilisateur+"."+myMembre+" = Convert.ToInt32(myReader["+nboucle+"]);\r\n";
 							break;
 						case("bool"):
-							myDataBaseFunction +="				my"+myTable.nomTableUtilisateur+"."+theFields.nomChampUtilisateur+" = Convert.ToBoolean(myReader["+nboucle+"]);\r\n";
+							myDataBaseFunction +="				my"+myTable.nomTableUtilisateur+"."+myMembre+" = Convert.ToBoolean(myReader["+nboucle+"]);\r\n";
 							break;
 						case("long"):
-							myDataBaseFunction +="				my"+myTable.nomTableUtilisateur+"."+theFields.nomChampUtilisateur+" = Convert.ToInt64(myReader["+nboucle+"]);\r\n";
+							myDataBaseFunction +="				my"+myTable.nomTableUtilisateur+"."+myMembre+" = Convert.ToInt64(myReader["+nboucle+"]);\r\n";
 							break;
 						case("float"):
-							myDataBaseFunction +="				my"+myTable.nomTableUtilisateur+"."+theFields.nomChampUtilisateur+" = Convert.ToSingle(myReader["+nboucle+"]);\r\n";
+							myDataBaseFunction +="				my"+myTable.nomTableUtilisateur+"."+myMembre+" = Convert.ToSingle(myReader["+nboucle+"]);\r\n";
 							break;
 						case("DateTime"):
- 							myDataBaseFunction +="				my"+myTable.nomTableUtilisateur+"."+theFields.nomChampUtilisateur+" = Convert.ToDateTime(myReader["+nboucle+"]);\r\n";
+ 							myDataBaseFunction +="				my"+myTable.nomTableUtilisateur+"."+myMembre+" = Convert.ToDateTime(myReader["+nboucle+"]);\r\n";
 							break;
 						case("char"):
-							myDataBaseFunction +="				my"+myTable.nomTableUtilisateur+"."+theFields.nomChampUtilisateur+" = Convert.ToChar(myReader["+nboucle+"]);\r\n";
+							myDataBaseFunction +="				my"+myTable.nomTableUtilisateur+"."+myMembre+" = Convert.ToChar(myReader["+nboucle+"]);\r\n";
 							break;
 						default:
-							myDataBaseFunction +="				my"+myTable.nomTableUtilisateur+"."+theFields.nomChampUtilisateur+" = myReader["+nboucle+"].ToString();\r\n";
+							myDataBaseFunction +="				my"+myTable.nomTableUtilisateur+"."+myMembre+" = myReader["+nboucle+"].ToString();\r\n";
 							break;
 					}							
 					
 					nboucle++;
 				}
 				myDataBaseFunction +="			}\r\n";
-				myDataBaseFunction +="		myBase."+myWhenCloseCnx+"(myConn);\r\n";
+				myDataBaseFunction +="			}\r\n			finally\r\n			{\r\n		myBase."+myWhenCloseCnx+"(myConn);\r\n			}\r\n";
 				myDataBaseFunction +="		}\r\n";
 				myDataBaseFunction +="	catch(Exception myErr)\r\n";
 				myDataBaseFunction +="	{\r\n";
@@ -1520,12 +1529,12 @@ namespace EvsaTec.Genere
 				myProjetMD+="<Configuration runwithwarnings=\"True\" name=\"Debug\">\r\n";
 				myProjetMD+="<CodeGeneration runtime=\"MsNet\" compiler=\"Csc\" compilerversion=\"\" warninglevel=\"4\" nowarn=\"\" includedebuginformation=\"True\" optimize=\"False\" unsafecodeallowed=\"False\" generateoverflowchecks=\"True\" mainclass=\"\" target=\"Library\" definesymbols=\"\" generatexmldocumentation=\"False\" win32Icon=\"\" noconfig=\"False\" nostdlib=\"False\" />\r\n";			
 				myProjetMD+="<Execution commandlineparameters=\"\" consolepause=\"False\" />\r\n";
-				myProjetMD+="<Output directory=\"..\\bin\\Debug\" assembly=\"biblio\" executeScript=\"\" executeBeforeBuild=\"\" executeAfterBuild=\"\" executeBeforeBuildArguments=\"\" executeAfterBuildArguments=\"\" />\r\n";
+				myProjetMD+="<Output directory=\"..\\bin\\Debug\" assembly=\""+nomProjet+"\" executeScript=\"\" executeBeforeBuild=\"\" executeAfterBuild=\"\" executeBeforeBuildArguments=\"\" executeAfterBuildArguments=\"\" />\r\n";
 				myProjetMD+="</Configuration>\r\n";
 				myProjetMD+="<Configuration runwithwarnings=\"True\" name=\"Release\">\r\n";
 				myProjetMD+="<CodeGeneration runtime=\"MsNet\" compiler=\"Csc\" compilerversion=\"\" warninglevel=\"4\" nowarn=\"\" includedebuginformation=\"False\" optimize=\"True\" unsafecodeallowed=\"False\" generateoverflowchecks=\"False\" mainclass=\"\" target=\"Library\" definesymbols=\"\" generatexmldocumentation=\"False\" win32Icon=\"\" noconfig=\"False\" nostdlib=\"False\" />\r\n";
 				myProjetMD+="<Execution commandlineparameters=\"\" consolepause=\"False\" />\r\n";
-				myProjetMD+="<Output directory=\"..\\bin\\Release\" assembly=\"biblio\" executeScript=\"\" executeBeforeBuild=\"\" executeAfterBuild=\"\" executeBeforeBuildArguments=\"\" executeAfterBuildArguments=\"\" />\r\n";
+				myProjetMD+="<Output directory=\"..\\bin\\Release\" assembly=\""+nomProjet+"\" executeScript=\"\" executeBeforeBuild=\"\" executeAfterBuild=\"\" executeBeforeBuildArguments=\"\" executeAfterBuildArguments=\"\" />\r\n";
 				myProjetMD+="</Configuration>\r\n";
 				myProjetMD+="</Configurations>\r\n";
 				myProjetMD+="</Project>";

@@ -76,7 +76,9 @@ namespace EvsaTec.Tests
 		public void EntityClassCompilesInItsNamespaceWithCleanedAndClashingNames(string typeCnx)
 		{
 			PELVIVANCnx myCnx = new PELVIVANCnx { typeCnx = typeCnx, stringCnx = "x" };
-			TableUtilisateur myTable = table("client", champ("client", "int", true), champ("code-postal", "string"), champ("âge (ans)", "int"));
+			ChampUtilisateur myCree = champ("cree", "DateTime");
+			myCree.isReadWrite = false;
+			TableUtilisateur myTable = table("client", champ("client", "int", true), champ("code-postal", "string"), champ("âge (ans)", "int"), myCree);
 			myTable.usingTableUtilisateur = "System;;System.Collections;";
 			myTable.nameSpaceTableUtilisateur = "Gestion";
 
@@ -87,17 +89,22 @@ namespace EvsaTec.Tests
 			Assert.NotNull(classe.GetProperty("codepostal"));
 			Assert.NotNull(classe.GetProperty("ageans"));
 			Assert.NotNull(classe.GetMethod("getObjectclient"));
+			Assert.False(classe.GetProperty("cree").CanWrite);
 		}
 
 		[Fact]
-		public void TrailingAutomaticFieldLeavesNoCommaInTheSql()
+		public void SqlNamesTheKeyColumnBindsAStringKeyAndLeavesNoTrailingComma()
 		{
 			PELVIVANCnx myCnx = new PELVIVANCnx { typeCnx = "PostgreSQL" };
-			string myCode = CodeGenerator.GenerateTableClass(table("article", champ("ref", "string", true), champ("libelle", "string"),
+			string myCode = CodeGenerator.GenerateTableClass(table("article", champ("réf", "string", true), champ("libelle", "string"),
 				champ("prix", "int"), champ("id", "int", false, true)), "cle", "champs", myCnx, true, true, CultureInfo.InvariantCulture);
 
-			Assert.Contains("INSERT INTO article (ref,libelle,prix) VALUES (:p0,:p1,:p2)\"", myCode);
-			Assert.Contains("UPDATE article SET ref=:p0,libelle=:p1,prix=:p2 WHERE (ref=:p3)\"", myCode);
+			Assert.Contains("INSERT INTO article (réf,libelle,prix) VALUES (:p0,:p1,:p2)\"", myCode);
+			Assert.Contains("UPDATE article SET réf=:p0,libelle=:p1,prix=:p2 WHERE (réf=:p3)\"", myCode);
+			Assert.Contains("SELECT réf,libelle,prix,id FROM article WHERE (réf=:p0)\"", myCode);
+			Assert.Contains("DELETE FROM article WHERE (réf=:p0)\"", myCode);
+			Type classe = Generation.compiler(Generation.cnxBase("PostgreSQL", "x", CultureInfo.InvariantCulture), myCode).GetType("article");
+			Assert.Equal(typeof(string), classe.GetMethod("deletearticle").GetParameters()[0].ParameterType);
 		}
 
 		[Fact]

@@ -61,7 +61,8 @@ namespace EvsaTec.Tests
 					};
 					break;
 				case "MySql":
-					s.chaineConnexion = variable("EVSATEC_MYSQL", "Server=localhost;Database=evsatec;User ID=evsatec;Password=evsatec");
+					// One connection in the pool: one left open makes the next open wait, then fail.
+					s.chaineConnexion = variable("EVSATEC_MYSQL", "Server=localhost;Database=evsatec;User ID=evsatec;Password=evsatec;Maximum Pool Size=1");
 					MySqlConnection my = db.ouvreMySqlConnexion(s.chaineConnexion);
 					new MySqlCommand("drop table if exists article; create table article (libelle varchar(50), quantite int, paru date, id int auto_increment primary key)", my).ExecuteNonQuery();
 					db.fermeMySqlConnexion(my);
