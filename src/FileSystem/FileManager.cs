@@ -43,17 +43,17 @@ namespace EvsaTec.FileSystem
                 XmlDocument xdTemp=new XmlDocument();
                 // A null resolver stops the loader from fetching external DTDs or entities.
                 xdTemp.XmlResolver=null;
-                // FileMode.Open requires the file to exist. The stream is closed only on success,
-                // so a parse error leaves it open until it is collected.
-                FileStream ousTemp=new FileStream(myFileName,FileMode.Open);
-                xdTemp.Load(ousTemp);
+                // FileMode.Open requires the file to exist. The file is only read, so a read-only
+                // one opens too, and the stream is closed once parsed, even on a parse error.
+                using (FileStream ousTemp=new FileStream(myFileName,FileMode.Open,FileAccess.Read))
+                {
+                    xdTemp.Load(ousTemp);
+                }
 
                 XmlNodeList xnlNode=xdTemp.GetElementsByTagName("ServerType");
                 // Reads the first child text node only; an empty element has no child and ends in
                 // the catch.
                 string typeServeur=xnlNode[0].ChildNodes[0].Value.ToString();
-                
-                ousTemp.Close();
 
                 return typeServeur;  
             }     
@@ -69,13 +69,13 @@ namespace EvsaTec.FileSystem
             {
                 XmlDocument xdTemp=new XmlDocument();
                 xdTemp.XmlResolver=null;
-                FileStream ousTemp=new FileStream(myFileName,FileMode.Open);
-                xdTemp.Load(ousTemp);
+                using (FileStream ousTemp=new FileStream(myFileName,FileMode.Open,FileAccess.Read))
+                {
+                    xdTemp.Load(ousTemp);
+                }
 
                 XmlNodeList xnlNode=xdTemp.GetElementsByTagName("cnxAction");
                 string chaineConnexion=xnlNode[0].ChildNodes[0].Value.ToString();
-                
-                ousTemp.Close();
 
                 return chaineConnexion;  
             }     
@@ -91,13 +91,13 @@ namespace EvsaTec.FileSystem
             {
                 XmlDocument xdTemp=new XmlDocument();
                 xdTemp.XmlResolver=null;
-                FileStream ousTemp=new FileStream(myFileName,FileMode.Open);
-                xdTemp.Load(ousTemp);
+                using (FileStream ousTemp=new FileStream(myFileName,FileMode.Open,FileAccess.Read))
+                {
+                    xdTemp.Load(ousTemp);
+                }
 
                 XmlNodeList xnlNode=xdTemp.GetElementsByTagName("Project");
                 string nomProjet=xnlNode[0].ChildNodes[0].Value.ToString();
-                
-                ousTemp.Close();
 
                 return nomProjet;  
             }     
@@ -113,13 +113,13 @@ namespace EvsaTec.FileSystem
             {
                 XmlDocument xdTemp=new XmlDocument();
                 xdTemp.XmlResolver=null;
-                FileStream ousTemp=new FileStream(myFileName,FileMode.Open);
-                xdTemp.Load(ousTemp);
+                using (FileStream ousTemp=new FileStream(myFileName,FileMode.Open,FileAccess.Read))
+                {
+                    xdTemp.Load(ousTemp);
+                }
 
                 XmlNodeList xnlNode=xdTemp.GetElementsByTagName("fileOut");
                 string cheminSortie=xnlNode[0].ChildNodes[0].Value.ToString();
-                
-                ousTemp.Close();
 
                 return cheminSortie;  
             }     
@@ -139,13 +139,13 @@ namespace EvsaTec.FileSystem
             {
                 XmlDocument xdTemp=new XmlDocument();
                 xdTemp.XmlResolver=null;
-                FileStream ousTemp=new FileStream(myFileName,FileMode.Open);
-                xdTemp.Load(ousTemp);
+                using (FileStream ousTemp=new FileStream(myFileName,FileMode.Open,FileAccess.Read))
+                {
+                    xdTemp.Load(ousTemp);
+                }
 
                 XmlNodeList xnlNode=xdTemp.GetElementsByTagName("cnxAction");
                 string cheminSortie=xnlNode[0].ChildNodes[0].Value.ToString();
-                
-                ousTemp.Close();
 
                 DBManager myDB=new DBManager();
                 SqlConnection mySqlCnx=myDB.ouvreSQLConnexion(cheminSortie);

@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using EvsaTec.DataBase;
@@ -43,12 +44,21 @@ namespace EvsaTec.Tests
 			PELVIVANCnx myCnx = new PELVIVANCnx { nomCnx = myFichier, typeCnx = "PostgreSQL", stringCnx = "Host=localhost;Database=evsatec" };
 			myCnx.enregistrePELVIVANCnx(myCnx, new Projet { nomProjet = "Gestion", cheminSortie = "/sortie/" });
 			FileManager myFichiers = new FileManager();
-
-			Assert.Equal("PostgreSQL", myFichiers.obtenirTypeBaseDeDonnees(myFichier));
-			Assert.Equal("Host=localhost;Database=evsatec", myFichiers.obtenirChaineConnexion(myFichier));
-			Assert.Equal("Gestion", myFichiers.obtenirNomProjet(myFichier));
-			Assert.Equal("/sortie/", myFichiers.obtenirCheminSortieProjet(myFichier));
-			File.Delete(myFichier);
+			// Read-only, for root too: root passes over the mode bits, not over the immutable attribute.
+			File.SetAttributes(myFichier, FileAttributes.ReadOnly);
+			Process.Start("chattr", "+i " + myFichier).WaitForExit();
+			try
+			{
+				Assert.Equal("PostgreSQL", myFichiers.obtenirTypeBaseDeDonnees(myFichier));
+				Assert.Equal("Host=localhost;Database=evsatec", myFichiers.obtenirChaineConnexion(myFichier));
+				Assert.Equal("Gestion", myFichiers.obtenirNomProjet(myFichier));
+				Assert.Equal("/sortie/", myFichiers.obtenirCheminSortieProjet(myFichier));
+			}
+			finally
+			{
+				Process.Start("chattr", "-i " + myFichier).WaitForExit();
+				File.Delete(myFichier);
+			}
 		}
 
 		[Fact]
