@@ -14,7 +14,12 @@ fi
 
 # PostgreSQL : une base pour PostgreSQL, une autre pour la base DB2 de remplacement.
 [ -d /etc/postgresql/15/main ] || pg_createcluster 15 main
-pg_ctlcluster 15 main status >/dev/null || pg_ctlcluster 15 main start
+# Après un arrêt brutal, postmaster.pid peut nommer un processus étranger : on s'en défait
+# quand le serveur ne répond pas et qu'aucun processus postgres ne tourne.
+if ! pg_isready -q; then
+	pgrep -x postgres >/dev/null || rm -f /var/lib/postgresql/15/main/postmaster.pid
+	pg_ctlcluster 15 main start
+fi
 psql_pg() { su postgres -c "psql -v ON_ERROR_STOP=1 -qtA $*"; }
 [ "$(psql_pg "-c \"select 1 from pg_roles where rolname='evsatec'\"")" = 1 ] ||
 	psql_pg "-c \"create role evsatec login password 'evsatec'\""
