@@ -12,7 +12,7 @@ using static EvsaTec.Tests.Generation;
 namespace EvsaTec.Tests
 {
 	/// <summary>
-	/// Jobs 13 to 16: the code, project files and text files that CodeGenerator writes.
+	/// The code, project files and text files that CodeGenerator writes.
 	/// </summary>
 	public class CodeGeneratorTests
 	{

@@ -8,7 +8,7 @@ using Xunit;
 namespace EvsaTec.Tests
 {
 	/// <summary>
-	/// Jobs 1 and 2: the supported servers with the program's version, and the error messages.
+	/// The supported servers with the program's version, and the error messages.
 	/// </summary>
 	public class ConfigurationTests
 	{

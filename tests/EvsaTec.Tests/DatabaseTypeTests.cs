@@ -5,7 +5,7 @@ using Xunit;
 namespace EvsaTec.Tests
 {
 	/// <summary>
-	/// Job 12: each server's column type mapped to a C# type, listed codes and unlisted ones.
+	/// Each server's column type mapped to a C# type, listed codes and unlisted ones.
 	/// </summary>
 	public class DatabaseTypeTests
 	{

@@ -11,7 +11,7 @@ using Xunit;
 namespace EvsaTec.Tests
 {
 	/// <summary>
-	/// Jobs 3 to 5: a project and its connection, and the connection settings file.
+	/// A project and its connection, and the connection settings file.
 	/// </summary>
 	public class ProjetTests
 	{

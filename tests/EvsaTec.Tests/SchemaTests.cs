@@ -10,7 +10,7 @@ using Xunit;
 namespace EvsaTec.Tests
 {
 	/// <summary>
-	/// Jobs 6 to 11: a schema read through DBManager; the test table's from each local server, and
+	/// A schema read through DBManager; the test table's from each local server, and
 	/// the error paths of SQL Server and Access, which have no server here.
 	/// </summary>
 	public class SchemaTests
