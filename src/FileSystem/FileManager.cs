@@ -145,11 +145,10 @@ namespace EvsaTec.FileSystem
                 }
 
                 XmlNodeList xnlNode=xdTemp.GetElementsByTagName("cnxAction");
-                string cheminSortie=xnlNode[0].ChildNodes[0].Value.ToString();
+                string chaineConnexion=xnlNode[0].ChildNodes[0].Value.ToString();
 
                 DBManager myDB=new DBManager();
-                SqlConnection mySqlCnx=myDB.ouvreSQLConnexion(cheminSortie);
-                return mySqlCnx;  
+                return myDB.ouvreSQLConnexion(chaineConnexion);  
             }     
             catch
             {
