@@ -576,7 +576,7 @@ namespace EvsaTec.DataBase
             return typePELVIVAN;
         }
 		#endregion
-		#region DataType For DB2
+		#region DataType For Firebird
 		/// -------------------------------------------------------------------------
 		/// <summary> Retourne un datatype en fonction du string qui lui est associé dans le SGBD utilisateur</summary>
 		/// <returns>string.</returns>
