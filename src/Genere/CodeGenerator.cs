@@ -637,9 +637,9 @@ namespace EvsaTec.Genere
 				}				
 			}		
 			//pelvivan dataset specification			
-			switch (PELVIVANClasses ? 1 : 0)
+			switch (PELVIVANClasses)
 			{
-				case (1):					
+				case (OUI):					
 					myCode+="using PELVIVAN.DataBase;\r\n";					
 					myCode+="using System.Data;\r\n";
 					// The provider namespace must match the one CnxBase uses, because the
@@ -668,7 +668,7 @@ namespace EvsaTec.Genere
 							break;				
 					}
 					break;	
-				case (0):					
+				case (!OUI):					
 					break;	
 			}
 			myCode+="\r\n";			
