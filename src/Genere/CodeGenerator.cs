@@ -1443,12 +1443,12 @@ namespace EvsaTec.Genere
 				myProjetCSharpVisualStudio+="					RelPath = 'AssemblyInfo.cs'\r\n";
 				myProjetCSharpVisualStudio+="					BuildAction = 'Compile'\r\n";
 				myProjetCSharpVisualStudio+="				/>\r\n";
-				CodeGenerator ManagerTablesUtilisateur = new CodeGenerator();
+				CodeGenerator generator = new CodeGenerator();
 				// Each table name is sanitized here too, so the RelPath entries match the file
 				// names of the generated classes.
 				foreach (TableUtilisateur TheTableUtilisateur in myTables)
 				{							
-					TheTableUtilisateur.nomTableUtilisateur = ManagerTablesUtilisateur.SanitizeIdentifier(TheTableUtilisateur.nomTableUtilisateur);				
+					TheTableUtilisateur.nomTableUtilisateur = generator.SanitizeIdentifier(TheTableUtilisateur.nomTableUtilisateur);				
 					myProjetCSharpVisualStudio+="				<File\r\n";
 					myProjetCSharpVisualStudio+="					RelPath = '"+TheTableUtilisateur.nomTableUtilisateur+".cs'\r\n";
 					myProjetCSharpVisualStudio+="					BuildAction = 'Compile'\r\n";
@@ -1551,28 +1551,28 @@ namespace EvsaTec.Genere
 		/// </summary>
 		public static string GenerateAssemblyInfo (string assemblyName)
 		{			
-			string my=""; 	
+			string myAssemblyInfo=""; 	
 			try 
 			{		
-				my += "using System.Reflection;\r\n";
-				my += "using System.Runtime.CompilerServices;\r\n\r\n\r\n";
-				my += "[assembly: AssemblyTitle(\"\")]\r\n";
-				my += "[assembly: AssemblyDescription(\"\")]\r\n";
-				my += "[assembly: AssemblyConfiguration(\"\")]\r\n";
-				my += "[assembly: AssemblyCompany(\"\")]\r\n";
-				my += "[assembly: AssemblyProduct(\"\")]\r\n";
-				my += "[assembly: AssemblyCopyright(\"\")]\r\n";
-				my += "[assembly: AssemblyTrademark(\"\")]\r\n";
-				my += "[assembly: AssemblyCulture(\"\")]\r\n\r\n";
-				my += "[assembly: AssemblyVersion(\"1.0.*\")]\r\n\r\n";
-				my += "[assembly: AssemblyDelaySign(false)]";
-				my += "[assembly: AssemblyKeyFile(\"\")]\r\n";
-				my += "[assembly: AssemblyKeyName(\"\")]\r\n";				
+				myAssemblyInfo += "using System.Reflection;\r\n";
+				myAssemblyInfo += "using System.Runtime.CompilerServices;\r\n\r\n\r\n";
+				myAssemblyInfo += "[assembly: AssemblyTitle(\"\")]\r\n";
+				myAssemblyInfo += "[assembly: AssemblyDescription(\"\")]\r\n";
+				myAssemblyInfo += "[assembly: AssemblyConfiguration(\"\")]\r\n";
+				myAssemblyInfo += "[assembly: AssemblyCompany(\"\")]\r\n";
+				myAssemblyInfo += "[assembly: AssemblyProduct(\"\")]\r\n";
+				myAssemblyInfo += "[assembly: AssemblyCopyright(\"\")]\r\n";
+				myAssemblyInfo += "[assembly: AssemblyTrademark(\"\")]\r\n";
+				myAssemblyInfo += "[assembly: AssemblyCulture(\"\")]\r\n\r\n";
+				myAssemblyInfo += "[assembly: AssemblyVersion(\"1.0.*\")]\r\n\r\n";
+				myAssemblyInfo += "[assembly: AssemblyDelaySign(false)]";
+				myAssemblyInfo += "[assembly: AssemblyKeyFile(\"\")]\r\n";
+				myAssemblyInfo += "[assembly: AssemblyKeyName(\"\")]\r\n";				
 			}catch (Exception myException) 
 			{ 
 				throw (new Exception(myException.Message));	
 			}
-			return my;
+			return myAssemblyInfo;
 		}
 		
 		/// <summary>
