@@ -685,10 +685,10 @@ namespace EvsaTec.Genere
 			{
 				// porteeTableUtilisateur is emitted as the class access modifier, for example
 				// "public".
-				myCode+=""+myTable.porteeTableUtilisateur+" class "+myTable.nomTableUtilisateur+"\r\n{\r\n\r\n";
+				myCode+=myTable.porteeTableUtilisateur+" class "+myTable.nomTableUtilisateur+"\r\n{\r\n\r\n";
 			}else
 			{
-				myCode+=""+myTable.porteeTableUtilisateur+" class "+myTable.nomTableUtilisateur+" : "+myTable.heritageTableUtilisateur+"\r\n{\r\n\r\n";
+				myCode+=myTable.porteeTableUtilisateur+" class "+myTable.nomTableUtilisateur+" : "+myTable.heritageTableUtilisateur+"\r\n{\r\n\r\n";
 			}	
 			myCode+="	#region ***** "+description+" ***** \r\n\r\n";
 			foreach (ChampUtilisateur theFields in myTable.champsTableUtilisateur)
@@ -1685,8 +1685,7 @@ namespace EvsaTec.Genere
 		{
 			try
 			{
-				string[] myExplArray = text.Split(Convert.ToChar(";"));		
-				return myExplArray;
+				return text.Split(';');
 			}
 			catch(Exception myErr)
 			{
