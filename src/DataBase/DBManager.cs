@@ -98,9 +98,7 @@ namespace EvsaTec.DataBase
                     //remplissage du dataset
                     myAdapter.Fill(myDataSet,nomTable);
 
-                    DataTable myTable=myDataSet.Tables[nomTable];
-
-                    return myTable;
+                    return myDataSet.Tables[nomTable];
                 }
                 catch(Exception e)
                 {
@@ -118,12 +116,10 @@ namespace EvsaTec.DataBase
             {
                 try
                 {
-                    DataTable tableTemp;
                     // Type 'U' limits sysobjects to user tables, ordered by name. Any failure,
                     // including a failure to close in the finally, turns into the generic code 200
                     // message.
-                    tableTemp=renvoyerSQLDataTable("select * from sysobjects where type='U' order by name",myConnection); 
-                    return tableTemp;
+                    return renvoyerSQLDataTable("select * from sysobjects where type='U' order by name",myConnection);
                 }
                 catch
                 {
@@ -134,11 +130,9 @@ namespace EvsaTec.DataBase
             {
                 try
                 {
-                    DataTable tableTemp;
                     // IDTable is an int, so concatenating it cannot break the quoting; it is
                     // expected to be the id column of a sysobjects row.
-                    tableTemp=renvoyerSQLDataTable("select * from syscolumns  WHERE (id="+IDTable+")",myConnection); 
-                    return tableTemp;
+                    return renvoyerSQLDataTable("select * from syscolumns  WHERE (id="+IDTable+")",myConnection);
                 }
                 catch
                 {
@@ -297,9 +291,7 @@ namespace EvsaTec.DataBase
                     myAdapter.Fill(myDataSet,nomTable);
 
 
-                    DataTable myTable=myDataSet.Tables[nomTable];
-
-                    return myTable;
+                    return myDataSet.Tables[nomTable];
                 }
                 catch(Exception e)
                 {
@@ -315,9 +307,7 @@ namespace EvsaTec.DataBase
 
                 // The fourth restriction, TABLE_TYPE "TABLE", leaves out views and system tables.
                 // Unlike the query helpers, the schema calls do not close the connection.
-                DataTable schemaTable=myConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
-
-                return schemaTable;
+                return myConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
             }
             public DataTable obtenirAccessChamps(OleDbConnection myConnection,string nomTable)
             {
@@ -325,9 +315,7 @@ namespace EvsaTec.DataBase
                 // Restrictions are catalog, schema, table and column; only the table name filters
                 // the result.
                 object[] restrictionValues = { null, null, nomTable, null };
-                DataTable schemaTable=myConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, restrictionValues);
-
-                return schemaTable;
+                return myConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, restrictionValues);
             }
             public DataTable obtenirClefPrimaires(OleDbConnection myConnection,string nomTable)
             {
@@ -335,8 +323,7 @@ namespace EvsaTec.DataBase
                 {
                     // Restrictions are catalog, schema and table; the result has one row per key
                     // column.
-                    DataTable schemaTable=myConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Primary_Keys,new object[] { null, null, nomTable });
-                    return schemaTable;
+                    return myConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Primary_Keys,new object[] { null, null, nomTable });
                 }
                 catch(Exception e)
                 {
@@ -396,9 +383,7 @@ namespace EvsaTec.DataBase
                     myAdapter.Fill(myDataSet,nomTable);
 
 
-                    DataTable myTable=myDataSet.Tables[nomTable];
-
-                    return myTable;
+                    return myDataSet.Tables[nomTable];
                 }
                 catch(Exception e)
                 {
@@ -413,11 +398,9 @@ namespace EvsaTec.DataBase
             {
                 try
                 {
-                    DataTable tableTemp;
                     // SHOW TABLES returns a single column whose header includes the database name,
                     // so callers should read it by index.
-                    tableTemp=renvoyerMySqlDataTable("SHOW TABLES",myConnection); 
-                    return tableTemp;
+                    return renvoyerMySqlDataTable("SHOW TABLES",myConnection);
                 }
                 catch (Exception e)
                 {
@@ -428,11 +411,9 @@ namespace EvsaTec.DataBase
             {
                 try
                 {
-                    DataTable tableTemp;
                     // The name is quoted as an identifier rather than a string, because SHOW
                     // COLUMNS takes a table name.
-                    tableTemp=renvoyerMySqlDataTable("SHOW COLUMNS IN " + echapperIdentifiantMySql(nomTable),myConnection); 
-                    return tableTemp; 
+                    return renvoyerMySqlDataTable("SHOW COLUMNS IN " + echapperIdentifiantMySql(nomTable),myConnection);
                 }
                 catch( Exception e)
                 {
@@ -489,9 +470,7 @@ namespace EvsaTec.DataBase
                     myAdapter.Fill(myDataSet,nomTable);
 
 
-                    DataTable myTable=myDataSet.Tables[nomTable];
-
-                    return myTable;
+                    return myDataSet.Tables[nomTable];
                 }
                 catch(Exception e)
                 {
@@ -507,11 +486,9 @@ namespace EvsaTec.DataBase
             {
                 try
                 {
-                    DataTable tableTemp;
                     // Leaves out tables created by SYSIBM, SYSCAT and SYSSTAT, so only user tables
                     // are kept.
-                    tableTemp=renvoyerDB2DataTable("SELECT * FROM SYSIBM.SYSTABLES  WHERE (CREATOR <> 'SYSIBM')  AND (CREATOR <> 'SYSCAT') AND (CREATOR <> 'SYSSTAT') ORDER BY NAME;",myConnection); 
-                    return tableTemp;
+                    return renvoyerDB2DataTable("SELECT * FROM SYSIBM.SYSTABLES  WHERE (CREATOR <> 'SYSIBM')  AND (CREATOR <> 'SYSCAT') AND (CREATOR <> 'SYSSTAT') ORDER BY NAME;",myConnection);
                 }
                 catch(Exception e)
                 {
@@ -523,11 +500,9 @@ namespace EvsaTec.DataBase
             {
                 try
                 {
-                    DataTable tableTemp;
                     // TBNAME is matched as a string literal; the match is on name only, so
                     // same-named tables from different creators are merged.
-                    tableTemp=renvoyerDB2DataTable("SELECT * FROM SYSIBM.SYSCOLUMNS WHERE (TBNAME='"+ echapperChaineSQL(nomTable) + "');",myConnection);
-                    return tableTemp;
+                    return renvoyerDB2DataTable("SELECT * FROM SYSIBM.SYSCOLUMNS WHERE (TBNAME='"+ echapperChaineSQL(nomTable) + "');",myConnection);
                 }
                 catch(Exception e)
                 {
@@ -587,9 +562,7 @@ namespace EvsaTec.DataBase
                     myAdapter.Fill(myDataSet,nomTable);
 
 
-                    DataTable myTable=myDataSet.Tables[nomTable];
-
-                    return myTable;
+                    return myDataSet.Tables[nomTable];
                 }
                 catch(Exception e)
                 {
@@ -604,10 +577,8 @@ namespace EvsaTec.DataBase
             {
                 try
                 {
-                    DataTable tableTemp;
                     // Only the public schema is listed; tables in other schemas are not returned.
-                    tableTemp=renvoyerPostgreSQLDataTable("select * from information_schema.tables where (table_schema='public') order by table_name",myConnection);           
-                    return tableTemp;
+                    return renvoyerPostgreSQLDataTable("select * from information_schema.tables where (table_schema='public') order by table_name",myConnection);
                 }
                 catch (Exception e)
                 {
@@ -618,10 +589,8 @@ namespace EvsaTec.DataBase
             {
                 try
                 {
-                    DataTable tableTemp;
                     // ordinal_position keeps the columns in their declared order.
-                    tableTemp=renvoyerPostgreSQLDataTable("select * from information_schema.columns where (table_schema='public') and (table_name='" + echapperChaineSQL(nomTable) + "') order by ordinal_position",myConnection);           
-                    return tableTemp;
+                    return renvoyerPostgreSQLDataTable("select * from information_schema.columns where (table_schema='public') and (table_name='" + echapperChaineSQL(nomTable) + "') order by ordinal_position",myConnection);
                 }
                 catch (Exception e)
                 {
@@ -701,9 +670,7 @@ namespace EvsaTec.DataBase
                     myAdapter.Fill(myDataSet,nomTable);
 
 
-                    DataTable myTable=myDataSet.Tables[nomTable];
-
-                    return myTable;
+                    return myDataSet.Tables[nomTable];
                 }
                 catch(Exception e)
                 {
@@ -718,11 +685,9 @@ namespace EvsaTec.DataBase
             {
                 try
                 {
-                    DataTable tableTemp;
                     // rdb$system_flag=0 keeps user relations only. Firebird pads these CHAR names
                     // with trailing spaces, so callers may need to trim them.
-                    tableTemp=renvoyerFirebirdDataTable("select * from rdb$relations where (rdb$system_flag=0) order by rdb$relation_name",myConnection);           
-                    return tableTemp;
+                    return renvoyerFirebirdDataTable("select * from rdb$relations where (rdb$system_flag=0) order by rdb$relation_name",myConnection);
                 }
                 catch (Exception e)
                 {
@@ -734,11 +699,9 @@ namespace EvsaTec.DataBase
             {
                 try
                 {
-                    DataTable tableTemp;
                     // rdb$relation_name is a padded CHAR column, and the comparison in Firebird
                     // ignores trailing blanks, so the name can be passed unpadded.
-                    tableTemp=renvoyerFirebirdDataTable("select * from rdb$relation_fields R,rdb$fields F where R.rdb$field_source = F.rdb$field_name  and (R.rdb$relation_name='" + echapperChaineSQL(nomTable) + "') and (R.rdb$system_flag=0)",myConnection);           
-                    return tableTemp;
+                    return renvoyerFirebirdDataTable("select * from rdb$relation_fields R,rdb$fields F where R.rdb$field_source = F.rdb$field_name  and (R.rdb$relation_name='" + echapperChaineSQL(nomTable) + "') and (R.rdb$system_flag=0)",myConnection);
                 }
                 catch (Exception e)
                 {
