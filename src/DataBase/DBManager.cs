@@ -160,10 +160,10 @@ namespace EvsaTec.DataBase
      
                 try
                 {
-                    SqlCommand OrderCommand=new SqlCommand(StrSql,myConnexion);
-                    OrderCommand.Parameters.AddWithValue("@nomTable",(object)nomTable ?? DBNull.Value);
-                    OrderCommand.Parameters.AddWithValue("@nomChamp",(object)stringNomChamp ?? DBNull.Value);
-                    SqlDataReader myDataReader=OrderCommand.ExecuteReader();
+                    SqlCommand myCommand=new SqlCommand(StrSql,myConnexion);
+                    myCommand.Parameters.AddWithValue("@nomTable",(object)nomTable ?? DBNull.Value);
+                    myCommand.Parameters.AddWithValue("@nomChamp",(object)stringNomChamp ?? DBNull.Value);
+                    SqlDataReader myDataReader=myCommand.ExecuteReader();
 
                     // The scalar query always yields exactly one row, so the result of Read is not
                     // checked.
@@ -210,9 +210,9 @@ namespace EvsaTec.DataBase
                 try
                 {
 
-                    SqlCommand OrderCommand=new SqlCommand(StrSql,myConnexion);
-                    OrderCommand.Parameters.AddWithValue("@nomTable",(object)nomTable ?? DBNull.Value);
-                    SqlDataReader myDataReader=OrderCommand.ExecuteReader();
+                    SqlCommand myCommand=new SqlCommand(StrSql,myConnexion);
+                    myCommand.Parameters.AddWithValue("@nomTable",(object)nomTable ?? DBNull.Value);
+                    SqlDataReader myDataReader=myCommand.ExecuteReader();
 
                     while (myDataReader.Read())
                     {
