@@ -1312,7 +1312,7 @@ namespace EvsaTec.Genere
 		/// because their clients live in System.Data. The other providers are referenced from
 		/// cheminSortie, which must end with a path separator, as must dotNetPath.
 		/// </summary>
-		public static string GenerateProjectFile (System.Collections.ArrayList myTables, string myChemin, string dotNetPath, bool PELVIVANClasses, string myCnxType, string cheminSortie)
+		public static string GenerateProjectFile (System.Collections.ArrayList myTables, string nomProjet, string dotNetPath, bool PELVIVANClasses, string myCnxType, string cheminSortie)
 		{
 			const bool OUI=true;
 			string myProjetCSharpVisualStudio = "";			
@@ -1329,7 +1329,7 @@ namespace EvsaTec.Genere
 				myProjetCSharpVisualStudio+="			<Settings\r\n";
 				myProjetCSharpVisualStudio+="				ApplicationIcon = ''\r\n";
 				myProjetCSharpVisualStudio+="				AssemblyKeyContainerName = ''\r\n";
-				myProjetCSharpVisualStudio+="				AssemblyName = '"+myChemin+"'\r\n";
+				myProjetCSharpVisualStudio+="				AssemblyName = '"+nomProjet+"'\r\n";
 				myProjetCSharpVisualStudio+="				AssemblyOriginatorKeyFile = ''\r\n";
 				myProjetCSharpVisualStudio+="				DefaultClientScript = 'JScript'\r\n";
 				myProjetCSharpVisualStudio+="				DefaultHTMLPageLayout = 'Grid'\r\n";
